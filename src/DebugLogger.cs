@@ -11,14 +11,16 @@ using UnityEngine.UI;
 public class DebugLogger
 {
 	[Conditional ("DEBUG_LEVEL_LOG")]
-	[Conditional ("DEBUG_LEVEL_WARN")]
-	[Conditional ("DEBUG_LEVEL_ERROR")]
 	public static void log(object format, params object[] paramList)
 	{
+		if (format is string)
+			UnityEngine.Debug.Log(string.Format((format as string), paramList));	
+		else
+			UnityEngine.Debug.Log(format);	
 	}
 
+	[Conditional ("DEBUG_LEVEL_LOG")]
 	[Conditional ("DEBUG_LEVEL_WARN")]
-	[Conditional ("DEBUG_LEVEL_ERROR")]
 	public static void warn(object format, params object[] paramList)
 	{
 		if (format is string)
@@ -27,6 +29,8 @@ public class DebugLogger
 			UnityEngine.Debug.LogWarning(format);	
 	}
 
+	[Conditional ("DEBUG_LEVEL_LOG")]
+	[Conditional ("DEBUG_LEVEL_WARN")]
 	[Conditional ("DEBUG_LEVEL_ERROR")]
 	public static void error(object format, params object[] paramList)
 	{

@@ -17,7 +17,7 @@ public class UIController : MonoBehaviour {
 	}
 
 	public void ShowLeaderboard(){
-
+		Social.ShowLeaderboardUI ();
 	}
 	public void RestartGame()
 	{
@@ -27,14 +27,13 @@ public class UIController : MonoBehaviour {
 	//codigo para postar no facebook
 	public void FacebookShare()
 	{
-		// The caption and description go into the query unescaped, unlike name, picture and link.
 		Application.OpenURL (FBShareUrl +
 		                     "?app_id=" + FBAppID +
 		                     "&name=" + WWW.EscapeURL ("Bubble Marble Shooter") + 
 		                     "&picture=" + WWW.EscapeURL (ImgUrl) +
 		                     "&link=" + WWW.EscapeURL ("https://play.google.com/store/apps/details?id=com.example.bubbleshooter") +
-		                     "&caption=" + ("I got " + mScore.GetScore () + " points in Bubbly Bubble") +
-		                     "&description=" + ("Over 500 levels of bubble shooting goodness") +
+		                     "&caption=" + WWW.EscapeURL ("I got " + mScore.GetScore () + " points in Bubbly Bubble") +
+		                     "&description=" + WWW.EscapeURL ("Over 500 levels of bubble shooting goodness") +
 		                     "&redirect_uri=https://facebook.com");
 	}
 	// pontuacao
